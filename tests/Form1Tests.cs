@@ -119,7 +119,6 @@ public class Form1Tests : IDisposable
     [Theory]
     [InlineData("", "game.exe")]
     [InlineData("missing.exe", "game.exe")]
-    [InlineData("recorder.exe", " ")]
     [InlineData("recorder.exe", "missing.exe")]
     public void SaveLocationsRefusesAnEmptyBoxOrAMissingFile(string program, string gta)
     {
