@@ -150,6 +150,7 @@ public class Form1Tests : IDisposable
             Assert.Equal(20, seconds.Minimum);
         }
     }
+
     static int[] StandInIds() => Process.GetProcessesByName("game").Concat(Process.GetProcessesByName("recorder")).Select(p => p.Id).ToArray();
 
     static void EndStandIns(int[] before)
