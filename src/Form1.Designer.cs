@@ -81,7 +81,7 @@ namespace DxToryCrashFixGUI {
             0,
             0});
             this.numSeconds.Minimum = new decimal(new int[] {
-            1,
+            20,
             0,
             0,
             0});

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -16,10 +17,10 @@ namespace DxToryCrashFixGUI
         /// </summary>
         private Stopwatch stopwatch;
         /// <summary>
-        /// Set by the UI thread when Stop is clicked and polled by the worker loop; the worker
-        /// clears it as its last step.
+        /// Set by the UI thread when Stop is clicked and polled by the worker loop; it is cleared
+        /// on the UI thread as the Start button comes back.
         /// </summary>
-        private bool stopthread = false;
+        private volatile bool stopthread = false;
 
         public Form1()
         {
@@ -127,8 +128,7 @@ namespace DxToryCrashFixGUI
                     MessageBox.Show("The GTA location text box is empty or the file does not exist. Please choose another file");
                     return;
                 }
-                // Inputs stay locked while the worker runs because it reads these controls
-                // directly.
+                // Inputs stay locked while the worker runs on the values read from them below.
                 btnStart.Text = "Stop";
                 tbProgram.Enabled = false;
                 tbGTA.Enabled = false;
@@ -143,29 +143,47 @@ namespace DxToryCrashFixGUI
                 label4.Enabled = false;
                 cbClose.Enabled = false;
 
+                // The worker may not touch the controls, so it gets their values here.
+                string program = tbProgram.Text;
+                string gta = tbGTA.Text;
+                decimal minutes = numMinutes.Value;
+                decimal seconds = numSeconds.Value;
+                bool close = cbClose.Checked;
                 ThreadStart threadStart = () =>
                 {
-                    // Killing applies only to a file path, not a Steam address. Every process with
-                    // that file name is killed, wherever it was started from.
-                    if (File.Exists(tbProgram.Text))
+                    try
                     {
-                        string processName = Path.GetFileNameWithoutExtension(tbProgram.Text);
-                        Process[] pList = Process.GetProcessesByName(processName);
-                        if (pList.Length > 0)
+                        // Killing applies only to a file path, not a Steam address. Every process
+                        // with that file name is killed, wherever it was started from.
+                        if (File.Exists(program))
                         {
-                            foreach (Process p in pList)
+                            string processName = Path.GetFileNameWithoutExtension(program);
+                            Process[] pList = Process.GetProcessesByName(processName);
+                            if (pList.Length > 0)
                             {
-                                p.Kill();
+                                foreach (Process p in pList)
+                                {
+                                    // A copy that is already exiting may refuse the kill.
+                                    try { p.Kill(); }
+                                    catch (Exception) when (p.WaitForExit(1000)) { }
+                                }
                             }
                         }
+                        // The game starts before the countdown, and the program restarts once the
+                        // delay has passed.
+                        Process.Start(gta);
                     }
-                    // The game starts before the countdown, and the program restarts once the
-                    // delay has passed.
-                    Process.Start(tbGTA.Text);
+                    catch (Win32Exception ex)
+                    {
+                        // A copy that cannot be killed, or a game that does not start, cancels the
+                        // run.
+                        MessageBox.Show(ex.Message);
+                        stopthread = true;
+                    }
                     stopwatch.Start();
                     // For 1 min 30 s this is 90000 ms. The largest value, 2 min 59 s, is 179000
                     // ms.
-                    int time = (int)numMinutes.Value * 60 * 1000 + (int)numSeconds.Value * 1000;
+                    int time = (int)minutes * 60 * 1000 + (int)seconds * 1000;
                     while (stopwatch.ElapsedMilliseconds < time && !stopthread)
                     {
                         MethodInvoker action = new MethodInvoker(() =>
@@ -176,20 +194,31 @@ namespace DxToryCrashFixGUI
                             lblTime.Text = "Time till program start: " + string.Format("minutes: {0}, seconds: {1}", t.Minutes, t.Seconds);
                         });
                         // The worker does not own the label, so updates go through Invoke.
-                        Invoke(action);
+                        if (!InvokeIfOpen(action)) return;
                         Thread.Sleep(100);
                     }
                     stopwatch.Reset();
-                    if (!stopthread)
+                    // Read once, so that a Stop that comes as the countdown ends cannot cancel a run
+                    // whose program has already started.
+                    bool cancelled = stopthread;
+                    if (!cancelled)
                     {
-                        Process.Start(tbProgram.Text);
+                        try
+                        {
+                            Process.Start(program);
+                        }
+                        catch (Win32Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
+                            cancelled = true;
+                        }
                     }
                     SystemSounds.Beep.Play();
                     // This box blocks the worker, so the controls are re-enabled only after it is
                     // dismissed.
-                    if (stopthread) MessageBox.Show("Cancelled");
-                    Invoke(new MethodInvoker(() => { btnStart.Text = "Start"; }));
-                    Invoke(new MethodInvoker(() =>
+                    if (cancelled) MessageBox.Show("Cancelled");
+                    InvokeIfOpen(new MethodInvoker(() => { btnStart.Text = "Start"; stopthread = false; }));
+                    InvokeIfOpen(new MethodInvoker(() =>
                     {
                         lblTime.Text = "";
                         tbProgram.Enabled = true;
@@ -206,16 +235,31 @@ namespace DxToryCrashFixGUI
                         cbClose.Enabled = true;
                     }));
                     // The form closes only after a completed run, never after a cancel.
-                    if (!stopthread && cbClose.Checked)
+                    if (!cancelled && close)
                     {
                         MethodInvoker action = new MethodInvoker(() => { Close(); });
-                        Invoke(action);
+                        InvokeIfOpen(action);
                     }
-                    stopthread = false;
                 };
                 // As a background thread it does not keep the process alive once the form closes.
                 Thread thread = new Thread(threadStart) { IsBackground = true };
                 thread.Start();
+            }
+        }
+
+        /// <summary>
+        /// Runs the action on the UI thread; once the window is closed it returns false instead.
+        /// </summary>
+        private bool InvokeIfOpen(MethodInvoker action)
+        {
+            try
+            {
+                Invoke(action);
+                return true;
+            }
+            catch (Exception ex) when (ex is InvalidOperationException || ex is ObjectDisposedException)
+            {
+                return false;
             }
         }
 
@@ -349,8 +393,8 @@ namespace DxToryCrashFixGUI
                 if (numSeconds.Value < 20)
                 {
                     numSeconds.Value = 20;
-                    numSeconds.Minimum = 20;
                 }
+                numSeconds.Minimum = 20;
             }
             else
             {

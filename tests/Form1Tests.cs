@@ -159,11 +159,13 @@ public class Form1Tests : IDisposable
             Process.GetProcessById(id).Kill();
     }
 
-    static Form1 StartWithStandIns(int seconds)
+    static Form1 StartWithStandIns(int seconds, string program = null, string gta = null)
     {
         Form1 form = Open();
-        Get<TextBox>(form, "tbProgram").Text = Path.Combine(StandIns, "recorder.exe");
-        Get<TextBox>(form, "tbGTA").Text = Path.Combine(StandIns, "game.exe");
+        Get<TextBox>(form, "tbProgram").Text = program ?? Path.Combine(StandIns, "recorder.exe");
+        Get<TextBox>(form, "tbGTA").Text = gta ?? Path.Combine(StandIns, "game.exe");
+        // Below the 20-second rule, so that a run takes a second.
+        Get<NumericUpDown>(form, "numSeconds").Minimum = 1;
         Get<NumericUpDown>(form, "numSeconds").Value = seconds;
         Get<CheckBox>(form, "cbClose").Checked = true;
         Get<Button>(form, "btnStart").PerformClick();
@@ -212,6 +214,30 @@ public class Form1Tests : IDisposable
                 Assert.Single(boxes);
                 Assert.Equal(new[] { "game.exe" }, Starts());
                 Assert.Empty(Process.GetProcessesByName("recorder").Select(p => p.Id).Except(before));
+                Assert.True(Get<TextBox>(form, "tbProgram").Enabled);
+                Assert.False(form.IsDisposed);
+            }
+        }
+        finally
+        {
+            EndStandIns(before);
+        }
+    }
+
+    // Under Mono a steam address does not start: the run ends as cancelled and the window stays open.
+    [Theory]
+    [InlineData(null, "steam://rungameid/271590", new string[0])]
+    [InlineData("steam://rungameid/271590", null, new[] { "game.exe" })]
+    public void AGameOrProgramThatDoesNotStartEndsTheRun(string program, string gta, string[] starts)
+    {
+        int[] before = StandInIds();
+        try
+        {
+            using (Form1 form = StartWithStandIns(1, program, gta))
+            {
+                Assert.True(Pump(() => Get<Button>(form, "btnStart").Text == "Start"));
+                Assert.Equal(2, boxes.Count);
+                Assert.Equal(starts, Starts());
                 Assert.True(Get<TextBox>(form, "tbProgram").Enabled);
                 Assert.False(form.IsDisposed);
             }
