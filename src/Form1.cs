@@ -318,8 +318,8 @@ namespace DxToryCrashFixGUI
             string ProgramLocation = "";
             XmlReader xmlReader;
             xmlReader = XmlReader.Create("settings.xml");
-            bool gtaNodeExists = false;
-            bool programNodeExists = false;
+            bool gtaNodeEmpty = false;
+            bool programNodeEmpty = false;
             // Empty elements are written self-closed and have no end tag, so the text loops below
             // would run past them. This scan flags them so those loops are skipped.
             using (StreamReader sr = new StreamReader("settings.xml"))
@@ -329,8 +329,8 @@ namespace DxToryCrashFixGUI
                 {
                     if (line != string.Empty)
                     {
-                        if (line.IndexOf("<GTA_Location />", StringComparison.OrdinalIgnoreCase) >= 0) gtaNodeExists = true;
-                        if (line.IndexOf("<Program_Location />", StringComparison.OrdinalIgnoreCase) >= 0) programNodeExists = true;
+                        if (line.IndexOf("<GTA_Location />", StringComparison.OrdinalIgnoreCase) >= 0) gtaNodeEmpty = true;
+                        if (line.IndexOf("<Program_Location />", StringComparison.OrdinalIgnoreCase) >= 0) programNodeEmpty = true;
                     }
                 }
                 sr.Close();
@@ -344,7 +344,7 @@ namespace DxToryCrashFixGUI
                         xmlReader.Read();
                         if (xmlReader.Name == "GTA_Location")
                         {
-                            while (xmlReader.NodeType != XmlNodeType.EndElement && !gtaNodeExists)
+                            while (xmlReader.NodeType != XmlNodeType.EndElement && !gtaNodeEmpty)
                             {
                                 xmlReader.Read();
                                 if (xmlReader.NodeType == XmlNodeType.Text)
@@ -358,7 +358,7 @@ namespace DxToryCrashFixGUI
                         }
                         if (xmlReader.Name == "Program_Location")
                         {
-                            while (xmlReader.NodeType != XmlNodeType.EndElement && !programNodeExists)
+                            while (xmlReader.NodeType != XmlNodeType.EndElement && !programNodeEmpty)
                             {
                                 xmlReader.Read();
                                 if (xmlReader.NodeType == XmlNodeType.Text)
