@@ -316,15 +316,14 @@ namespace DxToryCrashFixGUI
         {
             string GTALocation = "";
             string ProgramLocation = "";
-            XmlReader xmlReader;
-            xmlReader = XmlReader.Create("settings.xml");
+            XmlReader xmlReader = XmlReader.Create("settings.xml");
             bool gtaNodeEmpty = false;
             bool programNodeEmpty = false;
             // Empty elements are written self-closed and have no end tag, so the text loops below
             // would run past them. This scan flags them so those loops are skipped.
             using (StreamReader sr = new StreamReader("settings.xml"))
             {
-                string line = "1nd";
+                string line;
                 while ((line = sr.ReadLine()) != null)
                 {
                     if (line != string.Empty)
@@ -371,7 +370,6 @@ namespace DxToryCrashFixGUI
                 }
             }
             xmlReader.Dispose();
-            xmlReader.Close();
             return new[] { GTALocation, ProgramLocation };
         }
 
