@@ -237,8 +237,7 @@ namespace DxToryCrashFixGUI
                     // The form closes only after a completed run, never after a cancel.
                     if (!cancelled && close)
                     {
-                        MethodInvoker action = new MethodInvoker(() => { Close(); });
-                        InvokeIfOpen(action);
+                        InvokeIfOpen(new MethodInvoker(() => { Close(); }));
                     }
                 };
                 // As a background thread it does not keep the process alive once the form closes.
